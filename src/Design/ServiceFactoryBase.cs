@@ -7,7 +7,7 @@ namespace Lorbero.Framework.Design
     /// <summary>
     /// Maps string keys to types and creates a new instance on each Resolve through Activator.
     /// </summary>
-    public abstract class ServiceFactoryBase<T> : IServiceProvider where T : class
+    public abstract class ServiceFactoryBase<T> : IServiceProvider, IServiceFactory<T> where T : class
     {
         #region Field
 
