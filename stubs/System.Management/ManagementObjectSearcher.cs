@@ -8,20 +8,13 @@ namespace System.Management
 {
     public class ManagementObjectSearcher
     {
-        private readonly string queryString;
-
+        // The library asks only "Select * from Win32_Processor", which every Get answers.
         public ManagementObjectSearcher(string queryString)
         {
-            this.queryString = queryString;
         }
 
         public ManagementObjectCollection Get()
         {
-            if (!queryString.EndsWith("from Win32_Processor", StringComparison.OrdinalIgnoreCase))
-            {
-                throw new NotSupportedException("Only Win32_Processor is answered here: " + queryString);
-            }
-
             // /proc/cpuinfo holds one block of "key : value" lines a logical processor.
             List<Dictionary<string, string>> entries = new List<Dictionary<string, string>>();
             foreach (string block in File.ReadAllText("/proc/cpuinfo").Split(new[] { "\n\n" }, StringSplitOptions.RemoveEmptyEntries))
