@@ -26,8 +26,8 @@ namespace Lorbero.Framework.Tests
             IProcessManager processManager = new ProcessManager();
 
             assertRan(processManager.OpenInNotepad(path), "Notepad.exe", path);
-            assertRan(processManager.ShowInExplorer(Path.GetDirectoryName(path)), "explorer.exe", Path.GetDirectoryName(path));
-            assertRan(processManager.SelectInExplorer(path), "explorer.exe", "/select," + path);
+            assertRan(processManager.ShowInExplorer(Path.GetDirectoryName(path)), "explorer.exe", "\"" + Path.GetDirectoryName(path) + "\"");
+            assertRan(processManager.SelectInExplorer(path), "explorer.exe", "/select,\"" + path + "\"");
         }
 
         [Fact]

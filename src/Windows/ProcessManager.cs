@@ -20,7 +20,7 @@ namespace Lorbero.Framework.Windows
             return Process.Start(new ProcessStartInfo("explorer.exe")
             {
                 WindowStyle = ProcessWindowStyle.Normal,
-                Arguments = directoryPath
+                Arguments = string.Format("\"{0}\"", directoryPath)
             });
         }
 
@@ -29,7 +29,7 @@ namespace Lorbero.Framework.Windows
             return Process.Start(new ProcessStartInfo("explorer.exe")
             {
                 WindowStyle = ProcessWindowStyle.Normal,
-                Arguments = string.Format("/select,{0}", filePath)
+                Arguments = string.Format("/select,\"{0}\"", filePath)
             });
         }
     }

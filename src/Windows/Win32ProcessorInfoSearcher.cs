@@ -44,7 +44,10 @@ namespace Lorbero.Framework.Windows
             numberOfCores = new List<int>();
             numberOfLogicalProcessors = new List<int>();
 
-            managementObjectCollection = new ManagementObjectSearcher("Select * from Win32_Processor").Get();
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * from Win32_Processor"))
+            {
+                managementObjectCollection = searcher.Get();
+            }
             foreach (ManagementBaseObject each in managementObjectCollection)
             {
                 names.Add((string)each["Name"]);

@@ -6,10 +6,15 @@ using System.Linq;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         // The library asks only "Select * from Win32_Processor", which every Get answers.
         public ManagementObjectSearcher(string queryString)
+        {
+        }
+
+        // Holds nothing once Get has read /proc/cpuinfo.
+        public void Dispose()
         {
         }
 
