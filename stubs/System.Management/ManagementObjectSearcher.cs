@@ -13,7 +13,7 @@ namespace System.Management
         {
         }
 
-        // Holds nothing once Get has read /proc/cpuinfo.
+        // Holds nothing to release: Get reads /proc/cpuinfo and closes it.
         public void Dispose()
         {
         }
