@@ -47,7 +47,7 @@ namespace Lorbero.Framework.Serialization
 
         public bool WriteToFile<T>(string filePath, T objectToWrite) where T : new()
         {
-            return writeToXmlFile<T>(filePath, objectToWrite);
+            return writeToJsonFile<T>(filePath, objectToWrite);
         }
 
         /// <summary>
@@ -56,14 +56,14 @@ namespace Lorbero.Framework.Serialization
         /// </summary>
         public bool WriteToFile<T>(string filePath, T objectToWrite, bool append = false) where T : new()
         {
-            return writeToXmlFile<T>(filePath, objectToWrite, append);
+            return writeToJsonFile<T>(filePath, objectToWrite, append);
         }
 
         /// <summary>
-        /// Writes JSON despite the name; the text is serialized before the file is opened, so a
-        /// serialization failure leaves the file untouched.
+        /// The text is serialized before the file is opened, so a serialization failure leaves the
+        /// file untouched.
         /// </summary>
-        private bool writeToXmlFile<T>(string filePath, T objectToWrite, bool append = false) where T : new()
+        private bool writeToJsonFile<T>(string filePath, T objectToWrite, bool append = false) where T : new()
         {
             try
             {
