@@ -55,10 +55,9 @@ namespace Lorbero.Framework.Components
         public static void RegisterService<T>(this ServiceContainer serviceContainer) where T : class, new()
         {
             serviceContainerNullCheck(serviceContainer);
-            ServiceCreatorCallback callback = new ServiceCreatorCallback(ServiceCreatorCallback);
             // The callback is invoked immediately, so the instance is created eagerly rather than
             // deferred until first request.
-            serviceContainer.AddService(typeof(T), callback.Invoke(serviceContainer, typeof(T)));
+            serviceContainer.AddService(typeof(T), ServiceCreatorCallback(serviceContainer, typeof(T)));
         }
         private static object ServiceCreatorCallback(IServiceContainer container, Type serviceType)
         {
