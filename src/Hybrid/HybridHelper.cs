@@ -1,5 +1,3 @@
-using System.Windows;
-
 namespace Lorbero.Framework.Hybrid
 {
     using System;
