@@ -25,7 +25,7 @@ namespace Lorbero.Framework.RunningEnvironment
         }
 
         /// <summary>
-        /// Retrive operating system information specified by parameters
+        /// Retrieve operating system information specified by parameters
         /// </summary>
         public static OperatingSystem GetOperatingSystem(PlatformID platform, Version version)
         {
@@ -33,7 +33,7 @@ namespace Lorbero.Framework.RunningEnvironment
         }
 
         /// <summary>
-        /// Retrive current operating system information
+        /// Retrieve current operating system information
         /// </summary>
         public static OperatingSystem GetCurrentOperatingSystem()
         {
@@ -52,7 +52,7 @@ namespace Lorbero.Framework.RunningEnvironment
         /// Is Microsoft Windows Vista or Windows 7
         /// </summary>
         /// <returns>
-        /// true means operating system is Windows Vsita or Windows 7
+        /// true means operating system is Windows Vista or Windows 7
         /// </returns>
         public static bool IsNT60or61
         {
